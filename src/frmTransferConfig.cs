@@ -1886,7 +1886,7 @@ namespace Plclike
             {                
                 
                 //■ソケット通信
-                if (cMst.MstTransfer.NETMode == "TCP")
+                if (this.cmbPLC_TCP.Text == "TCP")
                 {
                     sCont = this.txtRCV_IP.Text;
                     if (string.IsNullOrEmpty(sCont) == true)
