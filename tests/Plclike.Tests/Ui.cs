@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Plclike;
+using Plclike.Libs;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Plclike.Tests
+{
+    /// <summary>Drives forms as a user would: controls by name, clicks, and the dialogs they open.</summary>
+    static class Ui
+    {
+        /// <summary>The settings dialog as Program creates it, loaded.</summary>
+        public static frmTransferConfig Open(int iTransfer, int iMaker, Action<clsMstData> edit = null)
+        {
+            clsMstData cMst = new clsMstData();
+            cMst.TitleName = "LineA";
+            cMst.TracsferNo = iTransfer;
+            cMst.MakerNo = iMaker;
+            cMst.MstTransfer.MakerNo = iMaker;
+            cMst.MstTransfer.DefaultValues();
+            if (edit != null) edit(cMst);
+            frmTransferConfig frm = new frmTransferConfig(0, new clsDataAccess(), cMst);
+            frm.Show();
+            return frm;
+        }
+
+        public static T Get<T>(Form frm, string sName) where T : Control
+        {
+            return (T)frm.Controls.Find(sName, true).Single();
+        }
+
+        /// <summary>A mouse click on a check box: OnClick toggles it and raises Click.</summary>
+        public static void Tick(Form frm, string sName)
+        {
+            CheckBox chk = Get<CheckBox>(frm, sName);
+            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chk, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Clicks the button; a dialog it opens is handed to onDialog, and a message box it shows
+        /// is closed. Returns the captions of the message boxes.
+        /// </summary>
+        public static List<string> Click(Form frm, string sName, Action<Form> onDialog = null)
+        {
+            List<string> boxes = new List<string>();
+            List<Form> known = Application.OpenForms.Cast<Form>().ToList();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Except(known).ToList())
+                {
+                    known.Add(f);
+                    if (onDialog != null && (f is frmCalc || f is frmIPv4Input))
+                    {
+                        onDialog(f);
+                    }
+                    else
+                    {
+                        boxes.Add(f.Text);
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            Button button = Get<Button>(frm, sName);
+            // A button on a page that is not in front can't be clicked, so its page is brought up.
+            for (Control c = button; c != null; c = c.Parent)
+            {
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            }
+            button.PerformClick();
+            timer.Stop();
+            timer.Dispose();
+            return boxes;
+        }
+
+        /// <summary>A dialog's answer: the text typed into its one text box, then OK.</summary>
+        public static Action<Form> Enter(string sText)
+        {
+            return f =>
+            {
+                f.Controls.OfType<TextBox>().Single().Text = sText;
+                f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            };
+        }
+    }
+}
