@@ -91,8 +91,9 @@ namespace Plclike.Libs
         {
             try
             {
-                // Once disconnected, no further receive is posted and the chain stops.
-                if (m_mysock.Connected)
+                // Once End has run or the socket is disconnected, no further receive is posted and
+                // the chain stops.
+                if (m_blnCont && m_mysock.Connected)
                 {
                     Socket l_mysock   = (Socket)a_ar.AsyncState;
                     // Bytes accumulate from offset m_iRecvBytes, so reads append rather than
@@ -113,7 +114,10 @@ namespace Plclike.Libs
             }
             catch (Exception ex)
             {
-                Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                if (m_blnCont)
+                {
+                    Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                }
             }
         }/// <summary>데이터 전송</summary>
         private void BeginSendCallBack(IAsyncResult a_ar)
@@ -131,6 +135,9 @@ namespace Plclike.Libs
         }
         public void End()
         {
+            // Cleared first, so ThreadFunc leaves its loop and the receive still pending at
+            // Shutdown is neither reposted nor reported.
+            m_blnCont = false;
             m_endDone.Set();
         }/// <summary>쓰레드를 종료시키는 함수</summary>
     }
