@@ -607,7 +607,7 @@ namespace Plclike.Libs
             }
             else if(enc == EncodeMode.JIS)
             {
-                sByt = Encoding.GetEncoding("JIS").GetBytes(str);
+                sByt = Encoding.GetEncoding(50220).GetBytes(str);
                 for(i=0;i<sByt.Length;i++)
                 {
                     int wRtn = 2;
@@ -639,7 +639,7 @@ namespace Plclike.Libs
             }
             else if(enc == EncodeMode.EUC)
             {
-                sByt = Encoding.GetEncoding("EUC").GetBytes(str);
+                sByt = Encoding.GetEncoding(51932).GetBytes(str);
                 for(i=0;i<sByt.Length;i++)
                 {
                     int wRtn = 2;
