@@ -976,13 +976,13 @@ namespace Plclike.Libs
             /// <remarks>応答電文のブロック番号を取得、設定する。</remarks>
             public string BlockNo
             {
-                // Reading BlockNo has a side effect. It returns the current number as hex from
-                // Conv10to16 at width 2, then advances the counter. Two reads in a row give two
-                // different numbers, so read it once per frame.
+                // Reading BlockNo has a side effect. It returns the current number as upper-case
+                // hex from Conv10to16 at width 2, then advances the counter. Two reads in a row
+                // give two different numbers, so read it once per frame.
                 get
                 {
                     string functionReturnValue = "";
-                    functionReturnValue = cCOM.Conv10to16(m_intBlockNo, 2);
+                    functionReturnValue = cCOM.Conv10to16(m_intBlockNo, 2).ToUpper();
                     m_intBlockNo += 1;
 
                     // Wraps after 255 back to 0, so the sequence is ..., "FE", "FF", "00".
@@ -1692,7 +1692,7 @@ namespace Plclike.Libs
                 get
                 {
                     string functionReturnValue = "";
-                    functionReturnValue = cCOM.Conv10to16(m_intBlockNo, 2);
+                    functionReturnValue = cCOM.Conv10to16(m_intBlockNo, 2).ToUpper();
                     m_intBlockNo += 1;
 
                     if (m_intBlockNo > 255) m_intBlockNo = 0;

@@ -14,6 +14,7 @@ namespace Plclike.Tests
         [Fact]
         public void EchoesOnce1000BytesGatheredAndEndsOnEnd()
         {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
             peer.Start();
             ClsCommThread comm = new ClsCommThread((IPEndPoint)peer.LocalEndpoint, new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp));
@@ -38,7 +39,7 @@ namespace Plclike.Tests
                 comm.End();
                 Assert.True(thread.Join(4000));
                 Thread.Sleep(500);
-                Assert.Empty(Application.OpenForms.Cast<Form>());
+                Assert.Empty(Application.OpenForms.Cast<Form>().Except(before));
             }
             peer.Stop();
         }
