@@ -15,8 +15,7 @@ namespace Plclike.Tests
             Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             Assert.Contains("通信ポート", frm.ErrorMessage);
 
-            ComboBox cmbCOM = Ui.Get<ComboBox>(frm, "cmbCOM");
-            cmbCOM.SelectedIndex = cmbCOM.Items.Add("/dev/ttyUSB9");
+            ChoosePort(frm);
             Ui.Get<ComboBox>(frm, "cmbCBPS").Text = "19200";
             Ui.Get<ComboBox>(frm, "cmbCPTY").Text = "奇数";
             Ui.Get<ComboBox>(frm, "cmbNewLine").SelectedIndex = 2;
@@ -101,8 +100,7 @@ namespace Plclike.Tests
             Assert.Equal(new object[] { "07", 1, 2 }, new object[] { t.HED_MachineNo, t.DataModeNo, t.CommandModeNo });
 
             frm = Ui.Open(0, 2);
-            ComboBox cmbCOM = Ui.Get<ComboBox>(frm, "cmbCOM");
-            cmbCOM.SelectedIndex = cmbCOM.Items.Add("/dev/ttyUSB9");
+            ChoosePort(frm);
             Ui.Get<ComboBox>(frm, "cmbNO3").Text = "09";
             Ui.Get<ComboBox>(frm, "cmbMM3").SelectedIndex = 3;
             Ui.Get<ComboBox>(frm, "cmbCMD3").SelectedIndex = 3;
@@ -167,10 +165,16 @@ namespace Plclike.Tests
                 m.MstUnitLinks.UnitNo = new[] { "02", "02" };
                 m.MstUnitLinks.LinkComment = new[] { "", "" };
             });
-            ComboBox cmbCOM = Ui.Get<ComboBox>(frm, "cmbCOM");
-            cmbCOM.SelectedIndex = cmbCOM.Items.Add("/dev/ttyUSB9");
+            ChoosePort(frm);
             Ui.Click(frm, "cmdOK");
             Assert.Contains("重複しています", frm.ErrorMessage);
+        }
+
+        /// <summary>A machine may list no serial port, so one is added to the list and chosen.</summary>
+        private static void ChoosePort(Form frm)
+        {
+            ComboBox cmbCOM = Ui.Get<ComboBox>(frm, "cmbCOM");
+            cmbCOM.SelectedIndex = cmbCOM.Items.Add("/dev/ttyUSB9");
         }
 
         private static void AddRow(Form frm, string sUNo, string sComment, bool bEnabled)
