@@ -8,7 +8,7 @@ namespace Plclike
     static class Program
     {
         /// <summary>
-        /// Plclike.exe &lt;transfer&gt; &lt;maker&gt; [title]: shows the transfer settings dialog for a new
+        /// Plclike.exe &lt;transfer&gt; &lt;maker&gt; [title] [source unit] [unit] [comment] [enabled]: shows the transfer settings dialog for a new
         /// record and, on OK, prints the saved record.
         /// </summary>
         [STAThread]
@@ -23,6 +23,13 @@ namespace Plclike
             cMst.MstTransfer.DefaultValues();
 
             frmTransferConfig frm = new frmTransferConfig(0, new clsDataAccess(), cMst);
+            if (args.Length > 6)
+            {
+                frm.LinkHostUnitNo = args[3];
+                cMst.MstTransfer.HED_MachineNo = args[4];
+                frm.LinkComment = args[5];
+                frm.LinkConnect = bool.Parse(args[6]);
+            }
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 cMst = frm.GetMstValue;

@@ -2671,10 +2671,6 @@ namespace Plclike
                     }
                     iFlag = true;
                 }
-                else
-                {
-                    iFlag = false;
-                }
                 if (iFlag)
                 {
                     sMessage = sMessage + "\r\nユニットNo確認にチェックがついていない場合はチェックを付けます。";
@@ -2695,11 +2691,10 @@ namespace Plclike
                             cmbSrcSender.Text = "01";
                             txtSrcNO.Text = "01";
                             this.lblLnkEditMainUNo.Text = "リンク元ユニットNo：" + txtSrcNO.Text;
-
-                            // The target list is rebuilt so the new source unit is not offered as
-                            // a target.
-                            InitLinkUnitNo(null, "", txtSrcNO.Text);
                         }
+                        // The target list is rebuilt so the new source unit is not offered as
+                        // a target.
+                        InitLinkUnitNo(null, "", txtSrcNO.Text);
                     }
                     else
                     {

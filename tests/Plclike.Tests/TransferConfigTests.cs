@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Plclike;
 using Plclike.Libs;
@@ -76,7 +77,15 @@ namespace Plclike.Tests
         [Fact]
         public void LinkViewCannotBeSaved()
         {
-            frmTransferConfig frm = Ui.Open(2, 1);
+            frmTransferConfig frm = Ui.Open(2, 1, (f, m) =>
+            {
+                f.LinkHostUnitNo = "03";
+                m.MstTransfer.HED_MachineNo = "02";
+                f.LinkComment = "press A";
+                f.LinkConnect = true;
+            });
+            Assert.Equal(new[] { "リンク元ユニットＮｏ：03", "ユニットＮｏ：02", "説明：press A", "制御有無：有効" },
+                new[] { "lblLinkUnitFrom", "lblLinkUnitToUnitNo", "lblLinkUnitToComment", "lblLinkUnitToConnect" }.Select(n => Ui.Get<Label>(frm, n).Text));
             Assert.False(Ui.Get<Button>(frm, "cmdOK").Enabled);
         }
 
@@ -133,6 +142,19 @@ namespace Plclike.Tests
         }
 
         [Fact]
+        public void TickingLinkAsksForTheMissingUnitNumberCheck()
+        {
+            frmTransferConfig frm = Ui.Open(0, 1);
+            Ui.Get<ComboBox>(frm, "cmbNO2").Text = "03";
+            Assert.Equal(new[] { "リンク確認" }, Ui.Tick(frm, "chkLnkEdit", DialogResult.No));
+            Assert.False(Ui.Get<CheckBox>(frm, "chkLnkEdit").Checked);
+
+            Assert.Equal(new[] { "リンク確認" }, Ui.Tick(frm, "chkLnkEdit", DialogResult.Yes));
+            Assert.True(Ui.Get<CheckBox>(frm, "chkLnkEdit").Checked);
+            Assert.True(Ui.Get<CheckBox>(frm, "chkMCN2").Checked);
+        }
+
+        [Fact]
         public void LinkListRefusesBadSources()
         {
             frmTransferConfig frm = Ui.Open(1, 0);
@@ -156,7 +178,7 @@ namespace Plclike.Tests
         [Fact]
         public void LinkListRefusesDuplicateRows()
         {
-            frmTransferConfig frm = Ui.Open(0, 0, m =>
+            frmTransferConfig frm = Ui.Open(0, 0, (f, m) =>
             {
                 m.MstTransfer.CommandMachineFlag = 1;
                 m.MstTransfer.HED_MachineNo = "01";

@@ -15,7 +15,7 @@ namespace Plclike.Tests
     static class Ui
     {
         /// <summary>The settings dialog as Program creates it, loaded.</summary>
-        public static frmTransferConfig Open(int iTransfer, int iMaker, Action<clsMstData> edit = null)
+        public static frmTransferConfig Open(int iTransfer, int iMaker, Action<frmTransferConfig, clsMstData> edit = null)
         {
             clsMstData cMst = new clsMstData();
             cMst.TitleName = "LineA";
@@ -23,8 +23,8 @@ namespace Plclike.Tests
             cMst.MakerNo = iMaker;
             cMst.MstTransfer.MakerNo = iMaker;
             cMst.MstTransfer.DefaultValues();
-            if (edit != null) edit(cMst);
             frmTransferConfig frm = new frmTransferConfig(0, new clsDataAccess(), cMst);
+            if (edit != null) edit(frm, cMst);
             frm.Show();
             return frm;
         }
@@ -34,11 +34,14 @@ namespace Plclike.Tests
             return (T)frm.Controls.Find(sName, true).Single();
         }
 
-        /// <summary>A mouse click on a check box: OnClick toggles it and raises Click.</summary>
-        public static void Tick(Form frm, string sName)
+        /// <summary>
+        /// A mouse click on a check box: OnClick toggles it and raises Click. A question it asks
+        /// is answered with the given button. Returns the captions of the message boxes.
+        /// </summary>
+        public static List<string> Tick(Form frm, string sName, DialogResult answer = DialogResult.None)
         {
             CheckBox chk = Get<CheckBox>(frm, sName);
-            typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chk, new object[] { EventArgs.Empty });
+            return Watch(() => typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chk, new object[] { EventArgs.Empty }), null, answer);
         }
 
         /// <summary>
@@ -46,6 +49,17 @@ namespace Plclike.Tests
         /// is closed. Returns the captions of the message boxes.
         /// </summary>
         public static List<string> Click(Form frm, string sName, Action<Form> onDialog = null)
+        {
+            Button button = Get<Button>(frm, sName);
+            // A button on a page that is not in front can't be clicked, so its page is brought up.
+            for (Control c = button; c != null; c = c.Parent)
+            {
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            }
+            return Watch(button.PerformClick, onDialog, DialogResult.None);
+        }
+
+        private static List<string> Watch(Action act, Action<Form> onDialog, DialogResult answer)
         {
             List<string> boxes = new List<string>();
             List<Form> known = Application.OpenForms.Cast<Form>().ToList();
@@ -62,18 +76,14 @@ namespace Plclike.Tests
                     else
                     {
                         boxes.Add(f.Text);
-                        f.Close();
+                        // Mono's message box buttons carry no DialogResult, so the answer is found by its text.
+                        Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == answer.ToString());
+                        if (b != null) b.PerformClick(); else f.Close();
                     }
                 }
             };
             timer.Start();
-            Button button = Get<Button>(frm, sName);
-            // A button on a page that is not in front can't be clicked, so its page is brought up.
-            for (Control c = button; c != null; c = c.Parent)
-            {
-                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-            }
-            button.PerformClick();
+            act();
             timer.Stop();
             timer.Dispose();
             return boxes;
