@@ -42,7 +42,7 @@ namespace Plclike.Tests
         {
             frmIPv4Input input = new frmIPv4Input("127.0.0.1");
             input.Show();
-            TextBox txt = Ui.Get<TextBox>(input, "txtAddress");
+            TextBox txt = Ui.Get<TextBox>(input, "txtValue");
             foreach (string sValue in new[] { "127.0.0.256", "127.0.1", "127.0.0.1.1", "127.0.-0.1", "127.0..1", "a.b.c.d" })
             {
                 txt.Text = sValue;

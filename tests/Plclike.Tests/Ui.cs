@@ -69,7 +69,7 @@ namespace Plclike.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Except(known).ToList())
                 {
                     known.Add(f);
-                    if (onDialog != null && (f is frmCalc || f is frmIPv4Input))
+                    if (onDialog != null && f is frmInput)
                     {
                         onDialog(f);
                     }
