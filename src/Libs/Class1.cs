@@ -1504,6 +1504,9 @@ namespace Plclike.Libs
 								if (cMakerNo == 1) {
 									cCommandMax = defMemoryDrviceMax2;
 								}
+								else if (cMakerNo == 2) {
+									cCommandMax = defMemoryDrviceMax3;
+								}
 								else {
 									cCommandMax = defMemoryDrviceMax1;
 								}
@@ -1847,9 +1850,7 @@ namespace Plclike.Libs
 									   COMDTRCheck       = defCOMDTRCheckKey;
 									   COMPartyErrorChar = defCOMPartyErrorCharKey;
 							         COMNewLineNo      = defCOMNewLineNoKey;
-							         // Both non-OMRON branches set a 10000 ms write timeout. The
-							         // OMRON branch does not assign COMWriteTimeout, so it keeps
-							         // whatever value was already stored.
+							         // Every maker's branch sets a 10000 ms write timeout.
 							         COMWriteTimeout   = defCOMWriteTimeout;
 
 									   NETMode = defNETTcpUdpKey;
@@ -1889,6 +1890,7 @@ namespace Plclike.Libs
 									   COMDTRCheck       = defCOMDTRCheck;
 									   COMPartyErrorChar = defCOMPartyErrorChar;
 									   COMNewLineNo      = defCOMNewLineNo;
+									   COMWriteTimeout   = defCOMWriteTimeout;
 
 									   NETMode = defNETTcpUdp;
 									   NET_RCV_Port = defNETPort;
@@ -1993,6 +1995,8 @@ namespace Plclike.Libs
 					          int j1 = 0;
                               
                               try {
+                                    // The old links are cleared first, so only the source's links remain.
+                                    Clear();
                                     LinkMode = sMstLnk.LinkMode;
 					              // A source with no UnitNo array, or an empty one, counts as
 					              // success after only LinkMode has been copied.
@@ -2003,21 +2007,22 @@ namespace Plclike.Libs
 						             return iRC;
 					              }
                                     for(i1=0; i1<j1; i1++) {
-						             // Arrays are allocated at the source length only when this
-						             // instance has no LinkConnect yet. If existing arrays are
-						             // shorter than the source, indexing throws and -2 is
-						             // returned. Longer arrays keep their extra tail entries.
+						             // Clear left LinkConnect null, so the arrays are allocated
+						             // at the source length on the first pass.
 						             if (LinkConnect == null) {
                                              LinkConnect = new bool[j1];
                                              UnitNo      = new string[j1];
                                              LinkComment = new string[j1];
+                                             LinkAddress = new string[j1];
+                                             LinkPort    = new int[j1];
 						             }
-                                       // The source's LinkConnect and LinkComment must be at least
-                                       // as long as its UnitNo, or the index throws and -2 is
-                                       // returned.
+                                       // The source's other arrays must be at least as long as its
+                                       // UnitNo, or the index throws and -2 is returned.
                                        LinkConnect[i1] = sMstLnk.LinkConnect[i1];
                                        UnitNo[i1]      = sMstLnk.UnitNo[i1];
                                        LinkComment[i1] = sMstLnk.LinkComment[i1];
+                                       LinkAddress[i1] = sMstLnk.LinkAddress[i1];
+                                       LinkPort[i1]    = sMstLnk.LinkPort[i1];
                                     }
                                     iRC = 0;
                               } catch(Exception ex) {

@@ -31,6 +31,8 @@ namespace Plclike.Libs
             try
             {
                 m_blnCont = true;
+                // Reset before connecting, so an End that comes at any time after this is kept.
+                m_endDone.Reset();
                 // ThreadFunc blocks on m_connectDone, so every path of BeginConnectCallBack must
                 // set it or retry.
                 m_mysock.BeginConnect(m_myipep, new AsyncCallback(BeginConnectCallBack), m_mysock);
@@ -38,9 +40,8 @@ namespace Plclike.Libs
                 while (m_blnCont)
                 {
                     m_mysock.BeginReceive(m_bBufs, m_iRecvBytes, m_bBufs.Length - m_iRecvBytes, System.Net.Sockets.SocketFlags.None, new AsyncCallback(BeginReceiveCallBack), m_mysock);
-                    // Reset then WaitOne holds this thread until End sets the event; receiving
-                    // continues in the callbacks meanwhile.
-                    m_endDone.Reset();
+                    // WaitOne holds this thread until End sets the event; receiving continues in
+                    // the callbacks meanwhile.
                     m_endDone.WaitOne();
                     m_mysock.Shutdown(SocketShutdown.Both);
                     m_mysock.Disconnect(false);
@@ -96,17 +97,22 @@ namespace Plclike.Libs
                 if (m_blnCont && m_mysock.Connected)
                 {
                     Socket l_mysock   = (Socket)a_ar.AsyncState;
+                    int    l_iRecv    = l_mysock.EndReceive(a_ar);
+                    // Zero bytes means the peer closed its side: no further receive is posted.
+                    if (l_iRecv == 0) return;
                     // Bytes accumulate from offset m_iRecvBytes, so reads append rather than
                     // overwrite.
-                    m_iRecvBytes     += l_mysock.EndReceive(a_ar);
+                    m_iRecvBytes     += l_iRecv;
 
                     // Data is sent back only once 1000 bytes have gathered; with a 2048-byte
                     // buffer, e.g. 999 + 1049 fills it exactly.
                     if (1000 <= m_iRecvBytes)
                     {
-                        m_mysock.BeginSend(m_bBufs, 0, m_iRecvBytes, System.Net.Sockets.SocketFlags.None, new AsyncCallback(BeginSendCallBack), m_mysock);
-                        // Reset right after BeginSend, so the next receive writes from offset 0
-                        // over bytes still being sent.
+                        // A copy is sent, so the next receive can write from offset 0 while the
+                        // send is still pending.
+                        byte[] l_bSend = new byte[m_iRecvBytes];
+                        Array.Copy(m_bBufs, l_bSend, m_iRecvBytes);
+                        m_mysock.BeginSend(l_bSend, 0, m_iRecvBytes, System.Net.Sockets.SocketFlags.None, new AsyncCallback(BeginSendCallBack), m_mysock);
                         m_iRecvBytes = 0;
                     }
                     m_mysock.BeginReceive(m_bBufs, m_iRecvBytes, m_bBufs.Length - m_iRecvBytes, System.Net.Sockets.SocketFlags.None, new AsyncCallback(BeginReceiveCallBack), m_mysock);

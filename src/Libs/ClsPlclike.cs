@@ -398,9 +398,8 @@ namespace Plclike.Libs
 
             try
             {
-                // Values above 2147483647 fail this Int32 conversion, so the method returns "" for
-                // them.
-                Convert.ToInt32(iValue.ToString());
+                // Every uint value passes this conversion.
+                Convert.ToUInt32(iValue.ToString());
                 if(iLen == 0)
                 {
                     w = Convert.ToString(iValue,16);
@@ -480,13 +479,13 @@ namespace Plclike.Libs
             char[] c;
 
             // The text first passes through Shift_JIS, so characters it can't hold are replaced
-            // before the bytes are taken. Taking str.Length characters assumes the round trip
-            // keeps the length.
-            c = ToShiftJis(str).ToCharArray(0,str.Length);
+            // before the bytes are taken. The round trip can shorten the text (a surrogate pair
+            // becomes one fallback character), so the sizes follow its length.
+            c = ToShiftJis(str).ToCharArray();
             if((int)byteSize == 0)
             {
-                sByte = new byte[str.Length];
-                sByt = new byte[str.Length][];
+                sByte = new byte[c.Length];
+                sByt = new byte[c.Length][];
                 for (int l = 0; l < c.Length; l++)
                 {
                     // BitConverter uses machine byte order (little-endian on Windows x86/x64), so
@@ -498,8 +497,8 @@ namespace Plclike.Libs
             }
             else
             {
-                sByte = new byte[str.Length * 2];
-                sByt = new byte[str.Length *2][];
+                sByte = new byte[c.Length * 2];
+                sByt = new byte[c.Length *2][];
                 int m = 0;
                 for (int l = 0; l < c.Length; l++)
                 {
@@ -853,9 +852,8 @@ namespace Plclike.Libs
             sStr = "";
             sRtn = "";
             wEnc = EncodeMode.SJIS;
-            // Works one UTF-16 char at a time in Shift_JIS. Hex digits are lowercase and unpadded,
-            // so "AB" gives "4142", but a control character below 0x10 such as a tab gives the
-            // single digit "9".
+            // Works one UTF-16 char at a time in Shift_JIS. Hex digits are lowercase, two a byte,
+            // so "AB" gives "4142" and a tab gives "09".
             for(i = 0; i < sData.Length; i++)
             {
                 //データを文字列単位で切り取り１文字ずつ判断する
@@ -896,8 +894,8 @@ namespace Plclike.Libs
                             j = 0;
                         }
                         // Half-width bytes are kept even when they are 0, so a NUL character adds
-                        // "0".
-                        sRtn = sRtn + Conv10to16(j);
+                        // "00".
+                        sRtn = sRtn + Conv10to16(j,2);
                     }
                 }
             }

@@ -523,10 +523,11 @@ namespace Plclike.Libs
                         }
                         else
                         {
+                            CommandCode = "IC";
                             sCmd += "IC";
                         }
 
-                        // An "IC" command carries no response-code field at all.
+                        // An "IC" command, given or by default, carries no response-code field at all.
                         if (CommandCode != "IC")
                         {
                             if (!((ResponseNo == "") || ResponseNo == null))
@@ -2255,13 +2256,14 @@ namespace Plclike.Libs
                             dgtRecvDataCheck(intNo, sTmp);
                         }
                     }
-                    // Close is reached only after an orderly end of stream. An exception leaves
-                    // the loop through the empty catch without running these two lines.
+                    // Reached after an orderly end of stream; an exception closes both in the catch.
                     objStm.Close();
                     objSck.Close();
                 }
                 catch
                 {
+                    objStm?.Close();
+                    objSck?.Close();
                 }
             }
             /// <summary>

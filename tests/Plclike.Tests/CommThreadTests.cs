@@ -1,8 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Plclike.Libs;
 using Xunit;
@@ -18,7 +21,7 @@ namespace Plclike.Tests
             TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
             peer.Start();
             ClsCommThread comm = new ClsCommThread((IPEndPoint)peer.LocalEndpoint, new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp));
-            Thread thread = new Thread(comm.ThreadFunc);
+            Thread thread = new Thread(comm.ThreadFunc) { IsBackground = true };
             thread.Start();
             using (TcpClient client = peer.AcceptTcpClient())
             {
@@ -35,6 +38,28 @@ namespace Plclike.Tests
                     n += stream.Read(back, n, back.Length - n);
                 }
                 Assert.Equal(sent, back);
+
+                // Written with nothing read, so echoes wait to be sent while more arrives.
+                byte[] bulk = Enumerable.Range(0, 1 << 21).Select(i => (byte)(i % 251)).ToArray();
+                Task.Run(() => stream.Write(bulk, 0, bulk.Length)).Wait(10000);
+                byte[] echo = new byte[bulk.Length + 1];
+                int iEcho = 0;
+                try
+                {
+                    for (int n; (n = stream.Read(echo, iEcho, echo.Length - iEcho)) > 0; ) iEcho += n;
+                }
+                catch (IOException)
+                {
+                }
+                Assert.True(iEcho > bulk.Length - 1000);
+                Assert.Equal(bulk.Take(iEcho), echo.Take(iEcho));
+
+                // A peer that closes its side leaves the session idle until End.
+                client.Client.Shutdown(SocketShutdown.Send);
+                Thread.Sleep(200);
+                TimeSpan cpu = Process.GetCurrentProcess().TotalProcessorTime;
+                Thread.Sleep(1000);
+                Assert.True(Process.GetCurrentProcess().TotalProcessorTime - cpu < TimeSpan.FromMilliseconds(300));
 
                 comm.End();
                 Assert.True(thread.Join(4000));

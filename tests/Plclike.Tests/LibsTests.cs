@@ -17,7 +17,7 @@ namespace Plclike.Tests
             Assert.Equal("11111", cCommon.Conv16to2("1F"));
             Assert.Equal("1f", cCommon.Conv2to16("11111"));
             Assert.Equal("00ff", cCommon.Conv10to16(255, 4));
-            Assert.Equal("", cCommon.Conv10to16(3000000000u));
+            Assert.Equal("b2d05e00", cCommon.Conv10to16(3000000000u));
             Assert.Equal(12, cCommon.ConvStringToNumber("12"));
             Assert.Equal(0, cCommon.ConvStringToNumber("x"));
             Assert.Equal(7, cCommon.ConvStringToNumber("x", 7));
@@ -41,6 +41,7 @@ namespace Plclike.Tests
             Assert.Equal("22-30-05", cCommon.ConvStringToDateString("20261214223005", "HH-mm-ss"));
             Assert.Equal("", cCommon.ConvStringToDateString("2026121", ""));
             Assert.Equal("82a041", cCommon.ConvertStrToHex("あA"));
+            Assert.Equal("0941", cCommon.ConvertStrToHex("\tA"));
         }
 
         [Fact]
@@ -59,16 +60,16 @@ namespace Plclike.Tests
         }
 
         [Theory]
-        [InlineData(0, "9800", 7, "0", 2, 1, 0)]
-        [InlineData(1, "5000", 7, "2", 0, 0, 10000)]
-        [InlineData(2, "8501", 8, "0", 3, 0, 10000)]
-        public void DefaultValuesForEachMaker(int iMaker, string sPort, int iDataBits, string sNewLine, int iCommand, int iClass, int iTimeout)
+        [InlineData(0, "9800", 7, "0", 2, 1, 10000, 5)]
+        [InlineData(1, "5000", 7, "2", 0, 0, 10000, 8)]
+        [InlineData(2, "8501", 8, "0", 3, 0, 10000, 8)]
+        public void DefaultValuesForEachMaker(int iMaker, string sPort, int iDataBits, string sNewLine, int iCommand, int iClass, int iTimeout, int iDevices)
         {
             clsMstData.clsMstTransfer t = new clsMstData.clsMstTransfer();
             t.MakerNo = iMaker;
             Assert.Equal(0, t.DefaultValues());
-            Assert.Equal(new object[] { sPort, "UDP", iDataBits, sNewLine, iCommand, iClass, iTimeout },
-                new object[] { t.NET_RCV_Port, t.NETMode, t.COMDataBits, t.COMNewLineNo, t.CommandModeNo, t.PLCClass, t.COMWriteTimeout });
+            Assert.Equal(new object[] { sPort, "UDP", iDataBits, sNewLine, iCommand, iClass, iTimeout, iDevices },
+                new object[] { t.NET_RCV_Port, t.NETMode, t.COMDataBits, t.COMNewLineNo, t.CommandModeNo, t.PLCClass, t.COMWriteTimeout, t.GetMemoryDrviceMax });
         }
 
         [Fact]
@@ -84,13 +85,26 @@ namespace Plclike.Tests
             src.MstUnitLinks.UnitNo[0] = "02";
             src.MstUnitLinks.LinkConnect[0] = true;
             src.MstUnitLinks.LinkComment[0] = "A";
+            src.MstUnitLinks.LinkAddress[0] = "127.0.0.2";
+            src.MstUnitLinks.LinkPort[0] = 9600;
 
             clsMstData dst = new clsMstData();
+            dst.MstUnitLinks.CreateLinkData(2);
             Assert.Equal(0, dst.CopyTo(src));
-            Assert.Equal(new object[] { "LineA", 2, "127.0.0.1", 3, true, "02", true, "A" },
+            Assert.Equal(new object[] { "LineA", 2, "127.0.0.1", 3, true, "02", true, "A", "127.0.0.2", 9600, 1 },
                 new object[] { dst.TitleName, dst.MakerNo, dst.MstTransfer.NET_RCV_IPAdr, dst.MstTransfer.PLCModel,
-                    dst.MstUnitLinks.LinkMode, dst.MstUnitLinks.UnitNo[0], dst.MstUnitLinks.LinkConnect[0], dst.MstUnitLinks.LinkComment[0] });
+                    dst.MstUnitLinks.LinkMode, dst.MstUnitLinks.UnitNo[0], dst.MstUnitLinks.LinkConnect[0], dst.MstUnitLinks.LinkComment[0],
+                    dst.MstUnitLinks.LinkAddress[0], dst.MstUnitLinks.LinkPort[0], dst.MstUnitLinks.UnitNo.Length });
             Assert.NotSame(src.MstUnitLinks.UnitNo, dst.MstUnitLinks.UnitNo);
+
+            // A target with fewer links takes the source's whole list; one copied from a source
+            // with no links keeps none.
+            clsMstData.clsMstLinks links = new clsMstData.clsMstLinks();
+            links.CreateLinkData(0);
+            Assert.Equal(0, links.CopyTo(dst.MstUnitLinks));
+            Assert.Equal("02", links.UnitNo[0]);
+            Assert.Equal(0, links.CopyTo(new clsMstData.clsMstLinks()));
+            Assert.Null(links.UnitNo);
         }
 
         [Fact]

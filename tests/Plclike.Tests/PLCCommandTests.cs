@@ -28,6 +28,7 @@ namespace Plclike.Tests
             Assert.Equal("@01IC" + Fcs("@01IC") + "*", omron.MakeSendCmd("01", "IC", "00", Omron.SV_OMRON_MODE.CMODE));
             Assert.Equal("@01TSAB" + Fcs("@01TSAB") + "*", omron.MakeSendCmd("01", "TS", "00", "AB", Omron.SV_OMRON_MODE.CMODE));
             Assert.Equal("@01RD14" + Fcs("@01RD14") + "*", omron.MakeSendCmd("01", "RD", "", Omron.SV_OMRON_MODE.CMODE));
+            Assert.Equal("@01IC" + Fcs("@01IC") + "*", omron.MakeSendCmd("01", "", "", Omron.SV_OMRON_MODE.CMODE));
         }
 
         [Fact]
