@@ -693,7 +693,7 @@ namespace Plclike
             // 
             this.numRCV_PORT.Location = new System.Drawing.Point(116, 16);
             this.numRCV_PORT.Maximum = new decimal(new int[] {
-            65536,
+            65535,
             0,
             0,
             0});

@@ -2561,14 +2561,14 @@ namespace Plclike
                         }
                     }
 
+                    //一律終了コード
+                    iRet = 0;
                 }
                 catch
                 {
                     iRet = -1;
                     ErrMsg = "環境設定に失敗しました！";
                 }
-                //一律終了コード
-                iRet = 0;
             }
 
             //結果返却
@@ -2910,6 +2910,7 @@ namespace Plclike
             {
                 this.txtRCV_IP.Text = input.ReturnValue();
             }
+            input.Dispose();
            
         }
 
@@ -3017,6 +3018,7 @@ namespace Plclike
                 {
                     iFlag = -1;
                 }
+                calc.Dispose();
             }
             catch (Exception oERR)
             {
@@ -3072,6 +3074,7 @@ namespace Plclike
                 {
                     iFlag = -1;
                 }
+                calc.Dispose();
             }
             catch (Exception oERR)
             {
@@ -3112,6 +3115,7 @@ namespace Plclike
                 {
                     iFlag = -1;
                 }
+                calc.Dispose();
             }
             catch (Exception oERR)
             {
@@ -3164,6 +3168,7 @@ namespace Plclike
                 {
                     iFlag = -1;
                 }
+                calc.Dispose();
             }
             catch (Exception oERR)
             {
@@ -3288,16 +3293,6 @@ namespace Plclike
             // each unit number appears at most once.
             int j = this.lstLnkEdit.Items.Count;
 
-            if (j > 20)
-            {
-                //メッセージ表示
-                string sMessage = "現在制限としてリンク設定は２０台までとしています。" + "\r\n" + "制限内での活用をお願いします。";
-                string sCaption = "リンク設定確認";
-                MessageBox.Show(sMessage, sCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
-                return;
-            }
-
             if (j >= 1)
             {
                 for(int i =0;i <j;i++)
@@ -3308,6 +3303,17 @@ namespace Plclike
                         break;
                     }
                 }
+            }
+
+            // Only a new row is held to the limit of 20; an existing row can always be updated.
+            if (iIndex < 0 && j >= 20)
+            {
+                //メッセージ表示
+                string sMessage = "現在制限としてリンク設定は２０台までとしています。" + "\r\n" + "制限内での活用をお願いします。";
+                string sCaption = "リンク設定確認";
+                MessageBox.Show(sMessage, sCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                return;
             }
             if (iIndex >= 0)
             {

@@ -189,6 +189,15 @@ namespace Plclike
                 EnabledCancelButton();
             }
         }
+        // The caller's flag can't be kept by reference, so the cancel request is read here: 1
+        // once the cancel button was pressed.
+        public int ProgressCancelFlag
+        {
+            get
+            {
+                return cCFlg;
+            }
+        }
         public System.Drawing.Point WaitLocation
         {
             get
@@ -198,15 +207,18 @@ namespace Plclike
             set
             {
                 cLoc = value;
+                StartPosition = FormStartPosition.Manual;
             }
         }
 		#endregion
 		#region フォーム イベント
         private void frmWait_Shown(object sender,EventArgs e)
 		{
-			// This overrides the CenterParent start position. cLoc stays (0,0) unless WaitLocation
-			// was set, which puts the dialog at the screen's top-left corner.
-			Location = cLoc;
+			// Only a WaitLocation that was set replaces the CenterParent start position.
+			if (StartPosition == FormStartPosition.Manual)
+			{
+				Location = cLoc;
+			}
 			EnabledCancelButton();
 		}
 		#endregion

@@ -146,6 +146,7 @@ namespace Plclike.Tests
             wait.ProgressCancelButton = true;
             cmdCancel.PerformClick();
             Assert.False(wait.Visible);
+            Assert.Equal(1, wait.ProgressCancelFlag);
         }
     }
 }
