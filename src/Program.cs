@@ -16,7 +16,7 @@ namespace Plclike
         {
             Application.EnableVisualStyles();
             clsMstData cMst = new clsMstData();
-            cMst.TracsferNo = int.Parse(args[0]);
+            cMst.TransferNo = int.Parse(args[0]);
             cMst.MakerNo = int.Parse(args[1]);
             cMst.TitleName = (args.Length > 2) ? args[2] : "";
             cMst.MstTransfer.MakerNo = cMst.MakerNo;

@@ -35,7 +35,7 @@ namespace Plclike
             this.lblRCV_MAX = new System.Windows.Forms.Label();
             this.numSND_MAX = new System.Windows.Forms.NumericUpDown();
             this.numRCV_MAX = new System.Windows.Forms.NumericUpDown();
-            this.txtPartyChar = new System.Windows.Forms.TextBox();
+            this.txtParityChar = new System.Windows.Forms.TextBox();
             this.cmbCSTP = new System.Windows.Forms.ComboBox();
             this.lblCBPS = new System.Windows.Forms.Label();
             this.cmbCOM = new System.Windows.Forms.ComboBox();
@@ -262,7 +262,7 @@ namespace Plclike
             this.tPage01.Controls.Add(this.lblRCV_MAX);
             this.tPage01.Controls.Add(this.numSND_MAX);
             this.tPage01.Controls.Add(this.numRCV_MAX);
-            this.tPage01.Controls.Add(this.txtPartyChar);
+            this.tPage01.Controls.Add(this.txtParityChar);
             this.tPage01.Controls.Add(this.cmbCSTP);
             this.tPage01.Controls.Add(this.lblCBPS);
             this.tPage01.Controls.Add(this.cmbCOM);
@@ -430,12 +430,12 @@ namespace Plclike
             this.numRCV_MAX.Size = new System.Drawing.Size(82, 19);
             this.numRCV_MAX.TabIndex = 11;
             // 
-            // txtPartyChar
+            // txtParityChar
             // 
-            this.txtPartyChar.Location = new System.Drawing.Point(360, 64);
-            this.txtPartyChar.Name = "txtPartyChar";
-            this.txtPartyChar.Size = new System.Drawing.Size(47, 19);
-            this.txtPartyChar.TabIndex = 17;
+            this.txtParityChar.Location = new System.Drawing.Point(360, 64);
+            this.txtParityChar.Name = "txtParityChar";
+            this.txtParityChar.Size = new System.Drawing.Size(47, 19);
+            this.txtParityChar.TabIndex = 17;
             // 
             // cmbCSTP
             // 
@@ -2245,7 +2245,7 @@ namespace Plclike
         private System.Windows.Forms.Label lblRCV_MAX;
         private System.Windows.Forms.NumericUpDown numSND_MAX;
         private System.Windows.Forms.NumericUpDown numRCV_MAX;
-        private System.Windows.Forms.TextBox txtPartyChar;
+        private System.Windows.Forms.TextBox txtParityChar;
         private System.Windows.Forms.ComboBox cmbCSTP;
         private System.Windows.Forms.Label lblCBPS;
         private System.Windows.Forms.ComboBox cmbCOM;

@@ -139,7 +139,7 @@ namespace Plclike
         private void frmTransferConfig_Load(object sender, EventArgs e)
         {
             //表示処理
-            if (cMst.TracsferNo == 1)
+            if (cMst.TransferNo == 1)
             {
                 // These numbers line up with the order the pages are added to tPage in the
                 // designer. That order is 0 serial, 1 socket, 2 link view, 3 to 5 the three PLC
@@ -148,7 +148,7 @@ namespace Plclike
                 _tabPageManager1.ChangeTabPageVisible(0, false);
                 _tabPageManager1.ChangeTabPageVisible(2, false);
             }
-            else if (cMst.TracsferNo == 2)
+            else if (cMst.TransferNo == 2)
             {
                 // Mode 2 shows only the read-only link view, so the editable link list at index 7
                 // is hidden as well.
@@ -190,12 +190,12 @@ namespace Plclike
             // iDebugMode becomes the lock level passed to the PLC-page init routines: 1 for
             // socket, 2 for serial, 3 for link view. Higher levels disable more fields; each init
             // routine lists its own.
-            if (cMst.TracsferNo == 1)
+            if (cMst.TransferNo == 1)
             {
                 FormInitSocketData();
                 iDebugMode = 1;
             }
-            else if (cMst.TracsferNo == 2)
+            else if (cMst.TransferNo == 2)
             {
                 FormInitLinkData();
                 iDebugMode = 3;
@@ -274,7 +274,7 @@ namespace Plclike
 
 
             //リンク情報以外及び受信先設定の場合は、OKを封印
-            if (cMst.TracsferNo == 2)
+            if (cMst.TransferNo == 2)
             {
                 // Mode 2 is view-only. The socket controls were never loaded in this mode, so
                 // saving would write their blank defaults into the record.
@@ -519,11 +519,11 @@ namespace Plclike
             //置換パリティ文字
             cTmp = defCOMParityChar;
             // An empty stored replacement character falls back to "?".
-            if (cMst.MstTransfer.COMPartyErrorChar.ToString() != "")
+            if (cMst.MstTransfer.COMParityErrorChar.ToString() != "")
             {
-                cTmp = cMst.MstTransfer.COMPartyErrorChar;
+                cTmp = cMst.MstTransfer.COMParityErrorChar;
             }
-            this.txtPartyChar.Text = cTmp;
+            this.txtParityChar.Text = cTmp;
 
             //Null文字を破棄
             iFlag = 0;
@@ -905,7 +905,7 @@ namespace Plclike
 
         #region リンク通信設定
         /// <summary>
-        /// Load reads these when TracsferNo is 2. They are not filled from cMst, so the caller must
+        /// Load reads these when TransferNo is 2. They are not filled from cMst, so the caller must
         /// set them before ShowDialog.
         /// </summary>
         public string LinkHostUnitNo { get; set; }
@@ -1127,7 +1127,7 @@ namespace Plclike
             }
 
             //ネットワーク番号確認
-            if (cMst.TracsferNo == 1)
+            if (cMst.TransferNo == 1)
             {
                 //ソケット通信の場合のみ
                 if (!this.chkNET.Visible) this.chkNET.Visible = true;
@@ -1882,7 +1882,7 @@ namespace Plclike
             cMst.MstTransfer.SerialNo = cMst.SerialNo;
 
             //受信先設定を優先し、次にソケット情報を設定
-            if (cMst.TracsferNo == 1)
+            if (cMst.TransferNo == 1)
             {                
                 
                 //■ソケット通信
@@ -2003,7 +2003,7 @@ namespace Plclike
                     }
                 }
             }
-            else if (cMst.TracsferNo == 2)
+            else if (cMst.TransferNo == 2)
             {
                 //リンク手順
             }
@@ -2107,10 +2107,10 @@ namespace Plclike
             //■シリアル通信
             cMst.MstTransfer.SerialNo = cMst.SerialNo;
 
-            // Only TracsferNo 0 writes serial settings; every other value, including the link-view
+            // Only TransferNo 0 writes serial settings; every other value, including the link-view
             // mode 2, goes to the socket branch. Mode 2 does not reach here through cmdOK, because
             // Load disables that button.
-            if (cMst.TracsferNo == 0)
+            if (cMst.TransferNo == 0)
             {
                 //通常シリアル
                 try
@@ -2151,8 +2151,8 @@ namespace Plclike
                     iFlag = (int)numSND_MAX.Value;
                     this.cMst.MstTransfer.COMSendBufferSize = iFlag;
                     //置換パリティ文字
-                    sCont = this.txtPartyChar.Text;
-                    this.cMst.MstTransfer.COMPartyErrorChar = sCont;
+                    sCont = this.txtParityChar.Text;
+                    this.cMst.MstTransfer.COMParityErrorChar = sCont;
                     //NULLパリティチェック
                     iFlag = 0;
                     if (this.chkNull.Checked)
@@ -2588,7 +2588,7 @@ namespace Plclike
             int j = 0;
             string cTmp = "";
 
-            if (cMst.TracsferNo == 0)
+            if (cMst.TransferNo == 0)
             {
                 i = cMst.MstTransfer.GetPLCClassFrame(iModel, iClass, 1);
                 j = cMst.MstTransfer.GetPLCClassFrame(iModel, iClass, 2);

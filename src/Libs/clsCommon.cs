@@ -932,7 +932,7 @@ namespace Plclike.Libs
             // The prefix comes from cMst, so a null cMst throws here, before the number is
             // checked.
             o.Append(cMst.MakerNo.ToString());
-            o.Append(cMst.TracsferNo.ToString());
+            o.Append(cMst.TransferNo.ToString());
             switch (iNo)
             {
                     //基本

@@ -70,7 +70,7 @@ namespace Plclike.Libs
                         try {
                               SerialNo   = sMst.SerialNo;
                               TitleName  = sMst.TitleName;
-                              TracsferNo = sMst.TracsferNo;
+                              TransferNo = sMst.TransferNo;
                               LinkNo     = sMst.LinkNo;
 					   LinkName   = sMst.LinkName;
 				         MakerNo    = sMst.MakerNo;
@@ -132,7 +132,7 @@ namespace Plclike.Libs
 				}
 
 				// 通信番号--------------------------------------------------------------
-				public int TracsferNo {
+				public int TransferNo {
 					get {
 						return mTransferNo;
 					}
@@ -326,7 +326,7 @@ namespace Plclike.Libs
                         private const int    defCOMRecvBufferSizeKey = 1024;
 					    private const int    defCOMSendBufferSizeKey = 512;
                         private const int    defCOMDTRCheckKey       = 1;
-                        private const string defCOMPartyErrorCharKey = "?";
+                        private const string defCOMParityErrorCharKey = "?";
                         private const string defCOMNewLineKey        = "\r";
                         private const string defCOMNewLineNoKey      = "0";
                         //  MELSEC
@@ -337,7 +337,7 @@ namespace Plclike.Libs
                         private const int    defCOMRecvBufferSizeMel = 1024;
                         private const int    defCOMSendBufferSizeMel = 512;
                         private const int    defCOMDTRCheckMel       = 1;
-                        private const string defCOMPartyErrorCharMel = "?";
+                        private const string defCOMParityErrorCharMel = "?";
                         private const string defCOMNewLineMel        = "\r\n";
                         private const string defCOMNewLineNoMel      = "2";
                         //  OMRON
@@ -348,7 +348,7 @@ namespace Plclike.Libs
                         private const int    defCOMRecvBufferSize = 1024;
 					    private const int    defCOMSendBufferSize = 512;
                         private const int    defCOMDTRCheck       = 1;
-                        private const string defCOMPartyErrorChar = "?";
+                        private const string defCOMParityErrorChar = "?";
 					    private const string defCOMNewLine        = "\r";
 					    private const string defCOMNewLineNo      = "0";
 
@@ -372,9 +372,9 @@ namespace Plclike.Libs
 					    private const int defCommandModeMelMax = 3;
 					    private const int defCommandModeKeyMax = 4;
 					    private const int defLogModeMax       = 3;
-					    private const int defMemoryDrviceMax1 = 5;
-					    private const int defMemoryDrviceMax2 = 8;
-					    private const int defMemoryDrviceMax3 = 8;
+					    private const int defMemoryDeviceMax1 = 5;
+					    private const int defMemoryDeviceMax2 = 8;
+					    private const int defMemoryDeviceMax3 = 8;
                         //  KEYENCE
                         private const int    defDataModeKey       = 0;
                         private const int    defCommandModeKey    = 3;
@@ -411,9 +411,8 @@ namespace Plclike.Libs
                         /// </summary>
                         private int iSendNode = -1;
                         private string mMemoryDevice;
-                        private int mPLCMode;
+                        private int mPLCModel;
 					    private int mPLCClass;
-					    private int mPLCLike;
 					    
 					   //---------------------------------------------------------------------------------------------------------------------//
                         //  エラー情報
@@ -511,7 +510,7 @@ namespace Plclike.Libs
                                     COMStopBits = sMstTrns.COMStopBits;
                                     COMRecvBufferSize  = sMstTrns.COMRecvBufferSize;
                                     COMSendBufferSize = sMstTrns.COMSendBufferSize;
-                                    COMPartyErrorChar = sMstTrns.COMPartyErrorChar;
+                                    COMParityErrorChar = sMstTrns.COMParityErrorChar;
                                     COMNullCheck = sMstTrns.COMNullCheck;
                                     COMRTSCheck = sMstTrns.COMRTSCheck;
                                     COMDTRCheck = sMstTrns.COMDTRCheck;
@@ -1136,7 +1135,7 @@ namespace Plclike.Libs
                         }
 
 					   // コマンドエラー時の文字
-					   public string COMPartyErrorChar {
+					   public string COMParityErrorChar {
                               get {
 						         return mCOM[7];
 						   }
@@ -1496,26 +1495,26 @@ namespace Plclike.Libs
                               }
                         }
 					   // メモリードライブMAX値
-                        public int GetMemoryDrviceMax {
+                        public int GetMemoryDeviceMax {
                               get {
 								int cMakerNo = MakerNo;
-								int cCommandMax = defMemoryDrviceMax1;
+								int cCommandMax = defMemoryDeviceMax1;
 								
 								if (cMakerNo == 1) {
-									cCommandMax = defMemoryDrviceMax2;
+									cCommandMax = defMemoryDeviceMax2;
 								}
 								else if (cMakerNo == 2) {
-									cCommandMax = defMemoryDrviceMax3;
+									cCommandMax = defMemoryDeviceMax3;
 								}
 								else {
-									cCommandMax = defMemoryDrviceMax1;
+									cCommandMax = defMemoryDeviceMax1;
 								}
 						         return cCommandMax;
 						   }
                         }
 
 					   // メモリードライブ取得
-                        public string GetMemoryDrvice(int iNo) {
+                        public string GetMemoryDevice(int iNo) {
 						   string fString = "";
 						   int cMakerNo = MakerNo;
 						   
@@ -1556,7 +1555,7 @@ namespace Plclike.Libs
                
                
 					   // メモリードライブ取得
-                        public string GetMemoryDrviceString(int iNo) {
+                        public string GetMemoryDeviceString(int iNo) {
 						   string fString = "";
 						   int cMakerNo = MakerNo;
 						   
@@ -1598,12 +1597,12 @@ namespace Plclike.Libs
 					   
 					   // PLCモデル
                         public int PLCModel {
-                              // Backed by mPLCMode, which GetPLCClassFreme uses as the model.
+                              // Backed by mPLCModel, which GetPLCClassFrame uses as the model.
                               get {
-						         return mPLCMode;
+						         return mPLCModel;
 						   }
 						   set {
-						         mPLCMode = value;
+						         mPLCModel = value;
 						   }
                         }
 					   // PLCモデルMAX値
@@ -1745,8 +1744,8 @@ namespace Plclike.Libs
                         }
 
 					   // PLCクラス判定
-                        public int GetPLCClassFreme(int iNo, int iFlag) {
-						   return GetPLCClassFrame(mPLCMode, iNo, iFlag);
+                        public int GetPLCClassFrame(int iNo, int iFlag) {
+						   return GetPLCClassFrame(mPLCModel, iNo, iFlag);
                         }
 					   // PLCクラス判定
                         public int GetPLCClassFrame(int iModel, int iNo, int iFlag) {
@@ -1806,7 +1805,7 @@ namespace Plclike.Libs
 									   COMRecvBufferSize = defCOMRecvBufferSizeMel;
 									   COMSendBufferSize = defCOMSendBufferSizeMel;
 									   COMDTRCheck       = defCOMDTRCheckMel;
-									   COMPartyErrorChar = defCOMPartyErrorCharMel;
+									   COMParityErrorChar = defCOMParityErrorCharMel;
 									   COMNewLineNo      = defCOMNewLineNoMel;
 									   COMWriteTimeout   = defCOMWriteTimeout;
 
@@ -1837,7 +1836,7 @@ namespace Plclike.Libs
 									   // defModelMax2 and defTransferClassMax2 are both 0, so the
 									   // MITSUBISHI defaults end up at model 0 and class 0, the
 									   // same values the KEYENCE branch writes directly.
-									   mPLCMode      = defModelMax2;
+									   mPLCModel      = defModelMax2;
 									   mPLCClass     = defTransferClassMax2;
 									   
 								   } else if (cMakerNo == 2) {
@@ -1848,7 +1847,7 @@ namespace Plclike.Libs
 									   COMRecvBufferSize = defCOMRecvBufferSizeKey;
 									   COMSendBufferSize = defCOMSendBufferSizeKey;
 									   COMDTRCheck       = defCOMDTRCheckKey;
-									   COMPartyErrorChar = defCOMPartyErrorCharKey;
+									   COMParityErrorChar = defCOMParityErrorCharKey;
 							         COMNewLineNo      = defCOMNewLineNoKey;
 							         // Every maker's branch sets a 10000 ms write timeout.
 							         COMWriteTimeout   = defCOMWriteTimeout;
@@ -1877,7 +1876,7 @@ namespace Plclike.Libs
 									   DataModeNo    = defDataModeKey;
 									   CommandModeNo = defCommandModeKey;
 									   LogMode       = defLogModeKey;
-									   mPLCMode      = 0;
+									   mPLCModel      = 0;
 									   mPLCClass     = 0;
 									   
 								   }else {
@@ -1888,7 +1887,7 @@ namespace Plclike.Libs
 									   COMRecvBufferSize = defCOMRecvBufferSize;
 									   COMSendBufferSize = defCOMSendBufferSize;
 									   COMDTRCheck       = defCOMDTRCheck;
-									   COMPartyErrorChar = defCOMPartyErrorChar;
+									   COMParityErrorChar = defCOMParityErrorChar;
 									   COMNewLineNo      = defCOMNewLineNo;
 									   COMWriteTimeout   = defCOMWriteTimeout;
 
@@ -1916,7 +1915,7 @@ namespace Plclike.Libs
 									   DataModeNo    = defDataMode;
 									   CommandModeNo = defCommandMode;
 									   LogMode       = defLogMode;
-									   mPLCMode      = 0;
+									   mPLCModel      = 0;
 									   // Class 1 is "内蔵ポート" in GetPLCClassName.
 									   mPLCClass     = 1;
 								   }

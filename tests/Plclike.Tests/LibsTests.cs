@@ -49,7 +49,7 @@ namespace Plclike.Tests
         {
             clsMstData cMst = new clsMstData();
             cMst.MakerNo = 1;
-            cMst.TracsferNo = 0;
+            cMst.TransferNo = 0;
             clsCommonMessage msg = new clsCommonMessage(cMst);
             Assert.Equal("1031003", msg.MessageCode(1003));
             Assert.Equal("1099000", msg.MessageCode(9000));
@@ -69,7 +69,7 @@ namespace Plclike.Tests
             t.MakerNo = iMaker;
             Assert.Equal(0, t.DefaultValues());
             Assert.Equal(new object[] { sPort, "UDP", iDataBits, sNewLine, iCommand, iClass, iTimeout, iDevices },
-                new object[] { t.NET_RCV_Port, t.NETMode, t.COMDataBits, t.COMNewLineNo, t.CommandModeNo, t.PLCClass, t.COMWriteTimeout, t.GetMemoryDrviceMax });
+                new object[] { t.NET_RCV_Port, t.NETMode, t.COMDataBits, t.COMNewLineNo, t.CommandModeNo, t.PLCClass, t.COMWriteTimeout, t.GetMemoryDeviceMax });
         }
 
         [Fact]

@@ -19,7 +19,7 @@ namespace Plclike.Tests
         {
             clsMstData cMst = new clsMstData();
             cMst.TitleName = "LineA";
-            cMst.TracsferNo = iTransfer;
+            cMst.TransferNo = iTransfer;
             cMst.MakerNo = iMaker;
             cMst.MstTransfer.MakerNo = iMaker;
             cMst.MstTransfer.DefaultValues();
