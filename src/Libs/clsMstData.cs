@@ -286,11 +286,10 @@ namespace Plclike.Libs
                   /// The bool overload always returns one of the two labels.
                   /// </summary>
                   public string GetAutoModeString(bool iNo) {
-                        bool blNo = true;
                         string sTitle = "";
                         
                         if (iNo == false) sTitle = "手動";
-                        else if (iNo == blNo) sTitle = "自動";
+                        else sTitle = "自動";
                         return sTitle;
                   }
                   
@@ -523,7 +522,6 @@ namespace Plclike.Libs
 
                                     PLCModel = sMstTrns.PLCModel;
                                     PLCClass = sMstTrns.PLCClass;
-                                    PLCModel = sMstTrns.PLCModel;
                                     // iSendNode is not copied, so the node counter keeps its own
                                     // state.
                                     CurrentMemoryDevice = sMstTrns.CurrentMemoryDevice;
@@ -804,14 +802,11 @@ namespace Plclike.Libs
 
 					   // SA2情報
 					   public string HED_SA2 {
-                              // defCOMBaudRateMax is 11, so SA2 lives in mDAT[11], the slot
-                              // between SA1 (10) and SID (12); changing that constant moves where
-                              // SA2 is stored.
                               get {
-						         return mDAT[defCOMBaudRateMax];
+						         return mDAT[11];
 						   }
 						   set {
-						         mDAT[defCOMBaudRateMax] = value;
+						         mDAT[11] = value;
 						   }
                         }
 
@@ -870,13 +865,10 @@ namespace Plclike.Libs
 					   // 読込ファイル
 					   public string MemoryDataReadFile {
                               get {
-						         // defModelMax1 is 17, so the read file name lives in mDAT[17],
-						         // between the read flag (16) and LogMode (18); changing the model
-						         // count moves this slot.
-						         return mDAT[defModelMax1];
+						         return mDAT[17];
 						   }
 						   set {
-						         mDAT[defModelMax1] = value;
+						         mDAT[17] = value;
 						   }
                         }
 
@@ -1042,15 +1034,7 @@ namespace Plclike.Libs
 						         return iData;
 						   }
 						   set {
-						         int iData;
-							         try {
-							            // Round-tripping the int through its string cannot fail,
-							            // so the slot always ends up holding the decimal value.
-							            iData = Convert.ToInt32(value.ToString());
-								   }catch {
-									   iData = 0;
-								   }
-						         mCOM[1] = iData.ToString();
+						         mCOM[1] = value.ToString();
 						   }
                         }
 
@@ -1070,14 +1054,7 @@ namespace Plclike.Libs
 						         return iData;
 						   }
 						   set {
-						         int iData;
-							         try {
-							            // Same round trip as COMBaudRate.
-							            iData = Convert.ToInt32(value.ToString());
-								   }catch {
-									   iData = 0;
-								   }
-						         mCOM[2] = iData.ToString();
+						         mCOM[2] = value.ToString();
 						   }
                         }
 
@@ -1196,11 +1173,10 @@ namespace Plclike.Libs
 					   public string COMNewLine {
                               get {
 						         string fString = "";
-                                   // defCOMBaudRateMax is 11, so this reads the same mCOM[11] slot
-                                   // that COMNewLineNo writes. "0" and "1" give CR, "2" gives CR
-                                   // LF, and anything else, including an empty slot after Clear,
-                                   // gives an empty string.
-                                   switch(mCOM[defCOMBaudRateMax]) {
+                                   // Reads the mCOM[11] slot that COMNewLineNo writes. "0" and "1"
+                                   // give CR, "2" gives CR LF, and anything else, including an empty
+                                   // slot after Clear, gives an empty string.
+                                   switch(mCOM[11]) {
                                           case "0":
                                                 fString = defCOMNewLineKey;
                                                 break;
@@ -1220,10 +1196,10 @@ namespace Plclike.Libs
                               get {
 						         // This is the same mCOM[11] slot that COMNewLine switches on, so
 						         // only "0", "1" and "2" yield a line ending.
-						         return mCOM[defCOMBaudRateMax];
+						         return mCOM[11];
 						   }
 						   set {
-						         mCOM[defCOMBaudRateMax] = value;
+						         mCOM[11] = value;
 						   }
                         }
 
@@ -1833,11 +1809,8 @@ namespace Plclike.Libs
 									   DataModeNo    = defDataModeMel;
 									   CommandModeNo = defCommandModeMel;
 									   LogMode       = defLogModeMel;
-									   // defModelMax2 and defTransferClassMax2 are both 0, so the
-									   // MITSUBISHI defaults end up at model 0 and class 0, the
-									   // same values the KEYENCE branch writes directly.
-									   mPLCModel      = defModelMax2;
-									   mPLCClass     = defTransferClassMax2;
+									   mPLCModel      = 0;
+									   mPLCClass     = 0;
 									   
 								   } else if (cMakerNo == 2) {
 									   COMBaudRate   = defCOMBaudRateKey;
