@@ -17,7 +17,7 @@ namespace Plclike.Libs
 	{
         #region 列挙子
         /// <summary>
-        /// Methods test (int)value == 0, so any value other than One takes the two-byte path.
+        /// Methods test for One, so any value other than One takes the two-byte path.
         /// </summary>
         public enum	ByteSize:int
         {
@@ -366,7 +366,6 @@ namespace Plclike.Libs
 
             try
             {
-                Convert.ToInt32(iValue.ToString());
                 if(iLen == 0)
                 {
                     // Lowercase with no padding. A negative value prints as two's complement, so
@@ -398,8 +397,6 @@ namespace Plclike.Libs
 
             try
             {
-                // Every uint value passes this conversion.
-                Convert.ToUInt32(iValue.ToString());
                 if(iLen == 0)
                 {
                     w = Convert.ToString(iValue,16);
@@ -482,7 +479,7 @@ namespace Plclike.Libs
             // before the bytes are taken. The round trip can shorten the text (a surrogate pair
             // becomes one fallback character), so the sizes follow its length.
             c = ToShiftJis(str).ToCharArray();
-            if((int)byteSize == 0)
+            if(byteSize == ByteSize.One)
             {
                 sByte = new byte[c.Length];
                 sByt = new byte[c.Length][];
@@ -519,13 +516,13 @@ namespace Plclike.Libs
             // Round-trips through Shift_JIS so the result holds only characters that encoding can
             // represent; unmappable ones become the encoding's fallback characters.
             Encoding enc = Encoding.Unicode;
-            Encoding sift_jis = Encoding.GetEncoding("shift_jis");
+            Encoding shift_jis = Encoding.GetEncoding("shift_jis");
 
             byte[] ChangeText = enc.GetBytes(unicodeStrings);
-            byte[] ShiftJisResult = Encoding.Convert(enc, sift_jis, ChangeText);
+            byte[] ShiftJisResult = Encoding.Convert(enc, shift_jis, ChangeText);
 
-            char[] ResultChar = new char[sift_jis.GetCharCount(ShiftJisResult, 0, ShiftJisResult.Length)];
-            sift_jis.GetChars(ShiftJisResult, 0, ShiftJisResult.Length, ResultChar, 0);
+            char[] ResultChar = new char[shift_jis.GetCharCount(ShiftJisResult, 0, ShiftJisResult.Length)];
+            shift_jis.GetChars(ShiftJisResult, 0, ShiftJisResult.Length, ResultChar, 0);
 
             return new string(ResultChar);
         }
@@ -534,7 +531,7 @@ namespace Plclike.Libs
         {
             char[] c;
 
-            if ((int)byteSize == 0)
+            if (byteSize == ByteSize.One)
             {
                 // Maps each byte value 0–255 straight to a code point, with no Shift_JIS decoding.
                 c = new char[bytes.Length];
@@ -569,7 +566,7 @@ namespace Plclike.Libs
             // Each encoded byte gets its own slot. With byt One that slot is the byte itself. With
             // Two it is a zero byte followed by the byte, so "A" in SJIS gives {0x00, 0x41}. The
             // four branches differ only in the encoding used.
-            if((int)enc == 0)
+            if(enc == EncodeMode.SJIS)
             {
                 sByt = Encoding.GetEncoding("Shift_JIS").GetBytes(str);
                 for(i=0;i<sByt.Length;i++)
@@ -577,15 +574,14 @@ namespace Plclike.Libs
                     int wRtn = 2;
 
                     //変換先が1バイトか2バイトか判断する処理
-                    Int32 iRtn = Int32.Parse(Convert.ToString(sByt[i],10));
+                    Int32 iRtn = sByt[i];
                     string wRtnStr = Conv10to16(iRtn,4);
                     
                     // iRtn is a single byte (0–255), so its four-digit hex always begins with "00"
                     // and the width depends only on byt.
-                    if((wRtnStr.Substring(0,2) == "00") && ((int)byt == 0))
+                    if((wRtnStr.Substring(0,2) == "00") && (byt == ByteSize.One))
                     {
                         wRtn = 1;
-                        wRtnStr = Conv10to16(iRtn,2);
                     }
                     // The array is regrown for every byte, and the new byte goes in the last slot.
                     // This leaves the leading slot of a two-byte entry at 0.
@@ -613,13 +609,12 @@ namespace Plclike.Libs
 
                     //変換先が1バイトか2バイトか判断する処理
                     //97 -> 0001100001 <- この場合は1バイトで表現する
-                    Int32 iRtn = Int32.Parse(Convert.ToString(sByt[i],10));
+                    Int32 iRtn = sByt[i];
                     string wRtnStr = Conv10to16(iRtn,4);
                     
-                    if((wRtnStr.Substring(0,2) == "00") && ((int)byt == 0))
+                    if((wRtnStr.Substring(0,2) == "00") && (byt == ByteSize.One))
                     {
                         wRtn = 1;
-                        wRtnStr = Conv10to16(iRtn,2);
                     }
                     if(sByteArray.Length != 0)
                     {
@@ -645,13 +640,12 @@ namespace Plclike.Libs
 
                     //変換先が1バイトか2バイトか判断する処理
                     //97 -> 0001100001 <- この場合は1バイトで表現する
-                    Int32 iRtn = Int32.Parse(Convert.ToString(sByt[i],10));
+                    Int32 iRtn = sByt[i];
                     string wRtnStr = Conv10to16(iRtn,4);
                     
-                    if((wRtnStr.Substring(0,2) == "00") && ((int)byt == 0))
+                    if((wRtnStr.Substring(0,2) == "00") && (byt == ByteSize.One))
                     {
                         wRtn = 1;
-                        wRtnStr = Conv10to16(iRtn,2);
                     }
                     if(sByteArray.Length != 0)
                     {
@@ -678,13 +672,12 @@ namespace Plclike.Libs
 
                     //変換先が1バイトか2バイトか判断する処理
                     //97 -> 0001100001 <- この場合は1バイトで表現する
-                    Int32 iRtn = Int32.Parse(Convert.ToString(sByt[i],10));
+                    Int32 iRtn = sByt[i];
                     string wRtnStr = Conv10to16(iRtn,4);
                     
-                    if((wRtnStr.Substring(0,2) == "00") && ((int)byt == 0))
+                    if((wRtnStr.Substring(0,2) == "00") && (byt == ByteSize.One))
                     {
                         wRtn = 1;
-                        wRtnStr = Conv10to16(iRtn,2);
                     }
                     if(sByteArray.Length != 0)
                     {
@@ -732,7 +725,7 @@ namespace Plclike.Libs
                 sByte[i] = sByt[i][0];
             }
             //半角か全角で判断する
-            if((int)byteSize == 0)
+            if(byteSize == ByteSize.One)
             {
                 // One-byte mode maps each byte straight to a code point 0–255, so "41" gives "A".
                 c = new char[sByte.Length];
@@ -782,7 +775,7 @@ namespace Plclike.Libs
                 sByte[i] = sByt[i][0];
             }
             //エンコードモードから判断する
-            if((int)enc == 0)
+            if(enc == EncodeMode.SJIS)
             {
                 str = Encoding.GetEncoding(932).GetString(sByte);
             }
@@ -818,7 +811,7 @@ namespace Plclike.Libs
             // The byte count is measured only for SJIS. For any other mode i stays 0, so a
             // non-empty string is never full-width here. For a single character, true means
             // Shift_JIS needs two bytes for it.
-            if((int)enc == 0)
+            if(enc == EncodeMode.SJIS)
             {
                 i = Encoding.GetEncoding("Shift_JIS").GetByteCount(str);
             }
@@ -831,7 +824,7 @@ namespace Plclike.Libs
             
             // Uses the same SJIS-only measurement. Returns true when every character takes one
             // Shift_JIS byte.
-            if((int)enc == 0)
+            if(enc == EncodeMode.SJIS)
             {
                 i = Encoding.GetEncoding("Shift_JIS").GetByteCount(str);
             }
@@ -864,14 +857,7 @@ namespace Plclike.Libs
                     byte[] cByte = ConvertStrToBytes(sStr,ByteSize.Two,wEnc);
                     for(int l = 0; l < cByte.Length; l++)
                     {
-                        try
-                        {
-                            j = Convert.ToInt32(cByte[l]);
-                        }
-                        catch
-                        {
-                            j = 0;
-                        }
+                        j = cByte[l];
                         // With Two, ConvertStrToBytes puts a zero byte before each Shift_JIS byte.
                         // Skipping zeros leaves just the character's two real bytes.
                         if(j != 0)
@@ -885,14 +871,7 @@ namespace Plclike.Libs
                     byte[] cByte = ConvertStrToBytes(sStr,ByteSize.One,wEnc);
                     for(int l = 0; l < cByte.Length; l++)
                     {
-                        try
-                        {
-                            j = Convert.ToInt32(cByte[l]);
-                        }
-                        catch
-                        {
-                            j = 0;
-                        }
+                        j = cByte[l];
                         // Half-width bytes are kept even when they are 0, so a NUL character adds
                         // "00".
                         sRtn = sRtn + Conv10to16(j,2);
