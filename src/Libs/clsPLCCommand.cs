@@ -494,7 +494,7 @@ namespace Plclike.Libs
             /// <remarks>送信電文を作成する。</remarks>
             public string MakeSendCmd(string MachineNo, string CommandCode, string ResponseNo, string sData, SV_OMRON_MODE cMode)
             {
-                string functionReturnValue = "";
+                string sHeader = "";
                 string sCmd = "";
                 // Set to 1 when sData was cut to fit the frame. A cut frame is sent without the
                 // "*" terminator.
@@ -508,7 +508,7 @@ namespace Plclike.Libs
                     {
                         // The "@" is held apart from sCmd and only joined at the end. It is still
                         // included in the FCS input below.
-                        functionReturnValue = "@";
+                        sHeader = "@";
                         if (!((MachineNo == "") || MachineNo == null))
                         {
                             sCmd += MachineNo;
@@ -573,7 +573,7 @@ namespace Plclike.Libs
                     // The FCS is computed over "@" plus everything after it, so it must run after
                     // the data is appended and before the "*". For a continuation frame the "@"
                     // prefix is "", so only the body is checked.
-                    sFCS = GetFCSCheck(functionReturnValue + sCmd);
+                    sFCS = GetFCSCheck(sHeader + sCmd);
                     if (sFCS != "")
                     {
                         sCmd += sFCS;
@@ -592,13 +592,13 @@ namespace Plclike.Libs
 
                     // The "@" goes in front after the FCS is appended. Putting it on earlier would
                     // not change the FCS, because the same text is passed above.
-                    sCmd = functionReturnValue + sCmd;
+                    sCmd = sHeader + sCmd;
                 }
                 else if (cMode == SV_OMRON_MODE.CFINS)
                 {
                     // FINS via C-mode always has the "@" header. There is no "--" continuation
                     // case and no data limit here, so sData is appended whole.
-                    functionReturnValue = "@";
+                    sHeader = "@";
                     if (!((MachineNo == "") || MachineNo == null))
                     {
                         sCmd += MachineNo;
@@ -631,7 +631,7 @@ namespace Plclike.Libs
                         sCmd += sData;
                     }
                     string sFCS;
-                    sFCS = GetFCSCheck(functionReturnValue + sCmd);
+                    sFCS = GetFCSCheck(sHeader + sCmd);
                     if (sFCS != "")
                     {
                         sCmd += sFCS;
@@ -643,7 +643,7 @@ namespace Plclike.Libs
                     // The terminator is always added in this mode, because data is never cut.
                     sCmd += "*";
 
-                    sCmd = functionReturnValue + sCmd;
+                    sCmd = sHeader + sCmd;
                 }
                 else if (cMode == SV_OMRON_MODE.FINS)
                 {
@@ -1184,7 +1184,7 @@ namespace Plclike.Libs
             /// <remarks>送信電文を作成する。</remarks>
             public string MakeSendCmd(string MachineNo, string PCNo, string ResponseNo, string sData, SV_MELSEC_A_RESPONSE svRes)
             {
-                string functionReturnValue = "";
+                string sPart = "";
                 string sCmd = "";
                 string sWork = "";
 
@@ -1192,7 +1192,7 @@ namespace Plclike.Libs
 
                 try
                 {
-                    // In this branch functionReturnValue collects the body, and its length is
+                    // In this branch sPart collects the body, and its length is
                     // written into the header ahead of it.
                     if (svRes == SV_MELSEC_A_RESPONSE.RES_NET_DAT_Q)
                     {
@@ -1212,7 +1212,7 @@ namespace Plclike.Libs
                         }
                         if (!((PCNo == "") || PCNo == null))
                         {
-                            functionReturnValue += PCNo;
+                            sPart += PCNo;
                         }
                         if (!((ResponseNo == "") || ResponseNo == null))
                         {
@@ -1223,27 +1223,25 @@ namespace Plclike.Libs
                             sWork += ResponseNo.PadLeft(4, '0');
                             if (m_iDataMode == 1)
                             {
-                                functionReturnValue += sWork.Substring(2, 2);
-                                functionReturnValue += sWork.Substring(0, 2);
+                                sPart += sWork.Substring(2, 2);
+                                sPart += sWork.Substring(0, 2);
                             }
                             else
                             {
-                                functionReturnValue += sWork;
+                                sPart += sWork;
                             }
                         }
-                        else
-                            functionReturnValue = functionReturnValue ?? "";
 
                         if (!((sData == "") || sData == null))
                         {
-                            functionReturnValue += sData;
+                            sPart += sData;
                         }
                         // The length counts PC number, timer and data, but not the header. In
                         // DataMode 1 the body is hex text, so the character count is halved to a
                         // byte count and sent low byte first: 24 characters give 12, "000C", then
                         // "0C00". In DataMode 0 the character count is used as is and not swapped.
                         // An odd count in DataMode 1 is rounded down.
-                        int ibd = functionReturnValue.Length;
+                        int ibd = sPart.Length;
                         if (m_iDataMode == 1)
                         {
                             ibd = ibd / 2;
@@ -1256,7 +1254,7 @@ namespace Plclike.Libs
                             sWork = System.Convert.ToString(ibd, 16).ToUpper().PadLeft(4, '0');
                             sCmd += sWork;
                         }
-                        sCmd += functionReturnValue;
+                        sCmd += sPart;
                     }
                     else
                     {
@@ -1264,15 +1262,15 @@ namespace Plclike.Libs
                         // RES_NET_DAT gets no prefix and, below, no ETX or check code.
                         if (svRes == SV_MELSEC_A_RESPONSE.RES_ACK)
                         {
-                            functionReturnValue = ACK;
+                            sPart = ACK;
                         }
                         else if (svRes == SV_MELSEC_A_RESPONSE.RES_NAK)
                         {
-                            functionReturnValue = NAK;
+                            sPart = NAK;
                         }
                         else if (svRes != SV_MELSEC_A_RESPONSE.RES_NET_DAT)
                         {
-                            functionReturnValue = STX;
+                            sPart = STX;
                         }
 
                         if (!((MachineNo == "") || MachineNo == null))
@@ -1289,28 +1287,16 @@ namespace Plclike.Libs
                         {
                             sCmd += PCNo;
                         }
-                        else
-                            sCmd = sCmd ?? "";
                         if (!((ResponseNo == "") || ResponseNo == null))
                         {
                             sCmd += ResponseNo;
                         }
-                        else
-                            sCmd = sCmd ?? "";
                         if (!((sData == "") || sData == null))
                         {
                             sCmd += sData;
                         }
 
-                        if (svRes == SV_MELSEC_A_RESPONSE.RES_ACK)
-                        {
-                            sCmd = sCmd ?? "";
-                        }
-                        else if (svRes == SV_MELSEC_A_RESPONSE.RES_NAK)
-                        {
-                            sCmd = sCmd ?? "";
-                        }
-                        else if (svRes != SV_MELSEC_A_RESPONSE.RES_NET_DAT)
+                        if ((svRes != SV_MELSEC_A_RESPONSE.RES_ACK) && (svRes != SV_MELSEC_A_RESPONSE.RES_NAK) && (svRes != SV_MELSEC_A_RESPONSE.RES_NET_DAT))
                         {
                             // Only STX frames end with ETX. The check code then covers the body
                             // and the ETX but not the STX, because the prefix is joined only
@@ -1331,7 +1317,7 @@ namespace Plclike.Libs
                         }
                         // The prefix goes on last so the ETX and the check code computed above
                         // stay after the body.
-                        sCmd = functionReturnValue + sCmd;
+                        sCmd = sPart + sCmd;
                     }
                 }
                 catch (System.Exception err)
@@ -1885,7 +1871,7 @@ namespace Plclike.Libs
             /// <remarks>送信電文を作成する。</remarks>
             public string MakeSendCmd(string MachineNo, string PCNo, string ResponseNo, string sData, SV_KEYENCE_KV_RESPONSE svRes)
             {
-                string functionReturnValue = "";
+                string sPart = "";
                 string sCmd = "";
                 string sWork = "";
 
@@ -1908,32 +1894,30 @@ namespace Plclike.Libs
                         }
                         if (!((PCNo == "") || PCNo == null))
                         {
-                            functionReturnValue += PCNo;
+                            sPart += PCNo;
                         }
                         if (!((ResponseNo == "") || ResponseNo == null))
                         {
                             sWork += ResponseNo.PadLeft(4, '0');
                             if (m_iDataMode == 1)
                             {
-                                functionReturnValue += sWork.Substring(2, 2);
-                                functionReturnValue += sWork.Substring(0, 2);
+                                sPart += sWork.Substring(2, 2);
+                                sPart += sWork.Substring(0, 2);
                             }
                             else
                             {
-                                functionReturnValue += sWork;
+                                sPart += sWork;
                             }
                         }
-                        else
-                            functionReturnValue = functionReturnValue ?? "";
 
                         if (!((sData == "") || sData == null))
                         {
-                            functionReturnValue += sData;
+                            sPart += sData;
                         }
                         // Length covers PC number, timer and data only. In DataMode 1 it is the
                         // hex-pair count sent low byte first, for example 24 characters become
                         // "0C00".
-                        int ibd = functionReturnValue.Length;
+                        int ibd = sPart.Length;
                         if (m_iDataMode == 1)
                         {
                             ibd = ibd / 2;
@@ -1946,7 +1930,7 @@ namespace Plclike.Libs
                             sWork = System.Convert.ToString(ibd, 16).ToUpper().PadLeft(4, '0');
                             sCmd += sWork;
                         }
-                        sCmd += functionReturnValue;
+                        sCmd += sPart;
                     }
                     else if (svRes == SV_KEYENCE_KV_RESPONSE.RES_CMD)
                     {
@@ -1972,15 +1956,15 @@ namespace Plclike.Libs
                     {
                         if (svRes == SV_KEYENCE_KV_RESPONSE.RES_ACK)
                         {
-                            functionReturnValue = ACK;
+                            sPart = ACK;
                         }
                         else if (svRes == SV_KEYENCE_KV_RESPONSE.RES_NAK)
                         {
-                            functionReturnValue = NAK;
+                            sPart = NAK;
                         }
                         else if (svRes != SV_KEYENCE_KV_RESPONSE.RES_NET_DAT)
                         {
-                            functionReturnValue = STX;
+                            sPart = STX;
                         }
 
                         if (!((MachineNo == "") || MachineNo == null))
@@ -1995,28 +1979,16 @@ namespace Plclike.Libs
                         {
                             sCmd += PCNo;
                         }
-                        else
-                            sCmd = sCmd ?? "";
                         if (!((ResponseNo == "") || ResponseNo == null))
                         {
                             sCmd += ResponseNo;
                         }
-                        else
-                            sCmd = sCmd ?? "";
                         if (!((sData == "") || sData == null))
                         {
                             sCmd += sData;
                         }
 
-                        if (svRes == SV_KEYENCE_KV_RESPONSE.RES_ACK)
-                        {
-                            sCmd = sCmd ?? "";
-                        }
-                        else if (svRes == SV_KEYENCE_KV_RESPONSE.RES_NAK)
-                        {
-                            sCmd = sCmd ?? "";
-                        }
-                        else if (svRes != SV_KEYENCE_KV_RESPONSE.RES_NET_DAT)
+                        if ((svRes != SV_KEYENCE_KV_RESPONSE.RES_ACK) && (svRes != SV_KEYENCE_KV_RESPONSE.RES_NAK) && (svRes != SV_KEYENCE_KV_RESPONSE.RES_NET_DAT))
                         {
                             // Only STX frames get ETX and the optional check code. The check
                             // covers the body and the ETX, not the STX.
@@ -2031,7 +2003,7 @@ namespace Plclike.Libs
                                 }
                             }
                         }
-                        sCmd = functionReturnValue + sCmd;
+                        sCmd = sPart + sCmd;
                     }
                 }
                 catch (System.Exception err)
