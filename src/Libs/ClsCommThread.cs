@@ -21,11 +21,13 @@ namespace Plclike.Libs
         ManualResetEvent m_connectDone = new ManualResetEvent(false);
         ManualResetEvent m_endDone     = new ManualResetEvent(false);
 
+        /// <summary>생성자</summary>
         public ClsCommThread(IPEndPoint a_ipep, Socket a_mysock)
         {
             m_myipep  = a_ipep;
             m_mysock  = a_mysock;
-        }/// <summary>생성자</summary>
+        }
+        /// <summary>쓰레드를 호출하는 함수</summary>
         public void ThreadFunc()
         {
             try
@@ -54,7 +56,8 @@ namespace Plclike.Libs
                     Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 }
             }
-        }/// <summary>쓰레드를 호출하는 함수</summary>
+        }
+        /// <summary>접속중에 응답</summary>
         private void BeginConnectCallBack(IAsyncResult a_ar)
         {
             try
@@ -87,7 +90,8 @@ namespace Plclike.Libs
             {
                 Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
-        }/// <summary>접속중에 응답</summary>
+        }
+        /// <summary>데이터 전송</summary>
         private void BeginReceiveCallBack(IAsyncResult a_ar)
         {
             try
@@ -125,7 +129,7 @@ namespace Plclike.Libs
                     Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 }
             }
-        }/// <summary>데이터 전송</summary>
+        }
         private void BeginSendCallBack(IAsyncResult a_ar)
         {
             try
@@ -139,12 +143,13 @@ namespace Plclike.Libs
                 Global.ErrorMessage(ex, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
+        /// <summary>쓰레드를 종료시키는 함수</summary>
         public void End()
         {
             // Cleared first, so ThreadFunc leaves its loop and the receive still pending at
             // Shutdown is neither reposted nor reported.
             m_blnCont = false;
             m_endDone.Set();
-        }/// <summary>쓰레드를 종료시키는 함수</summary>
+        }
     }
 }
