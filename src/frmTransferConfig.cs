@@ -7,7 +7,7 @@ namespace Plclike
 {
     public partial class frmTransferConfig : Form
     {
-        private TabPageManager _tabPageManager1;
+        private TabPageManager _tabPageManager;
         private ToolTip _toolTip;
         //入力値
         //0 作成:新規作成
@@ -37,7 +37,7 @@ namespace Plclike
         /// <summary>
         /// Replaced in Load according to the transfer mode before any init routine reads it.
         /// </summary>
-        private int iDebugMode = 2;
+        private int iLockLevel = 2;
 
         //定数定義
         //以下は初期値情報
@@ -109,7 +109,7 @@ namespace Plclike
 
             _toolTip = new ToolTip();
             // Built after InitializeComponent, because tPage does not exist before that call.
-            _tabPageManager1 = new TabPageManager(this.tPage);
+            _tabPageManager = new TabPageManager(this.tPage);
         }
 
         //初期起動処理
@@ -133,7 +133,7 @@ namespace Plclike
             cFlag = 0;
 
             _toolTip = new ToolTip();
-            _tabPageManager1 = new TabPageManager(this.tPage);
+            _tabPageManager = new TabPageManager(this.tPage);
         }
 
         private void frmTransferConfig_Load(object sender, EventArgs e)
@@ -145,81 +145,81 @@ namespace Plclike
                 // designer. That order is 0 serial, 1 socket, 2 link view, 3 to 5 the three PLC
                 // pages, 6 memory, 7 link list and 8 log, so reordering the designer pages changes
                 // what each call hides.
-                _tabPageManager1.ChangeTabPageVisible(0, false);
-                _tabPageManager1.ChangeTabPageVisible(2, false);
+                _tabPageManager.ChangeTabPageVisible(0, false);
+                _tabPageManager.ChangeTabPageVisible(2, false);
             }
             else if (cMst.TransferNo == 2)
             {
                 // Mode 2 shows only the read-only link view, so the editable link list at index 7
                 // is hidden as well.
-                _tabPageManager1.ChangeTabPageVisible(0, false);
-                _tabPageManager1.ChangeTabPageVisible(1, false);
-                _tabPageManager1.ChangeTabPageVisible(7, false);
+                _tabPageManager.ChangeTabPageVisible(0, false);
+                _tabPageManager.ChangeTabPageVisible(1, false);
+                _tabPageManager.ChangeTabPageVisible(7, false);
             }
             else
             {
-                _tabPageManager1.ChangeTabPageVisible(1, false);
-                _tabPageManager1.ChangeTabPageVisible(2, false);
+                _tabPageManager.ChangeTabPageVisible(1, false);
+                _tabPageManager.ChangeTabPageVisible(2, false);
             }
 
             if (cMst.MakerNo == 1)
             {
-                _tabPageManager1.ChangeTabPageVisible(3, false);
-                _tabPageManager1.ChangeTabPageVisible(5, false);
+                _tabPageManager.ChangeTabPageVisible(3, false);
+                _tabPageManager.ChangeTabPageVisible(5, false);
             }
             else if (cMst.MakerNo == 2)
             {
-                _tabPageManager1.ChangeTabPageVisible(3, false);
-                _tabPageManager1.ChangeTabPageVisible(4, false);
-                _tabPageManager1.ChangeTabPageVisible(7, false);
+                _tabPageManager.ChangeTabPageVisible(3, false);
+                _tabPageManager.ChangeTabPageVisible(4, false);
+                _tabPageManager.ChangeTabPageVisible(7, false);
             }
             else
             {
-                _tabPageManager1.ChangeTabPageVisible(4, false);
-                _tabPageManager1.ChangeTabPageVisible(5, false);
+                _tabPageManager.ChangeTabPageVisible(4, false);
+                _tabPageManager.ChangeTabPageVisible(5, false);
             }
 
             
             // The memory page is hidden in every setup; its buttons have no handlers in this
             // class.
-            this._tabPageManager1.ChangeTabPageVisible(6, false);
+            this._tabPageManager.ChangeTabPageVisible(6, false);
 
             //共通情報設定
             DispTitleInfo();
 
-            // iDebugMode becomes the lock level passed to the PLC-page init routines: 1 for
+            // iLockLevel is the lock level passed to the PLC-page init routines: 1 for
             // socket, 2 for serial, 3 for link view. Higher levels disable more fields; each init
             // routine lists its own.
             if (cMst.TransferNo == 1)
             {
                 FormInitSocketData();
-                iDebugMode = 1;
+                iLockLevel = 1;
             }
             else if (cMst.TransferNo == 2)
             {
                 FormInitLinkData();
-                iDebugMode = 3;
+                iLockLevel = 3;
             }
             else
             {
                 FormInitSerialData();
-                iDebugMode = 2;
+                iLockLevel = 2;
             }
 
             //三菱PLC
             if (cMst.MakerNo == (int)clsDeviceDLLCommon.cst_PLCDLL.Mitsubishi)
             {
-                FormInitDataMitsubishi(iDebugMode);
+                FormInitDataMitsubishi(iLockLevel);
             }
             //キーエンスPLC
             else if (cMst.MakerNo == (int)clsDeviceDLLCommon.cst_PLCDLL.Keyence)
             {
-                FormInitDataKeyence(iDebugMode);
+                FormInitDataKeyence(iLockLevel);
             }
             //オムロンPLC
             else
             {
-                FormInitDataOmron(iDebugMode);
+                FormInitDataOmron(iLockLevel);
             }
 
 
@@ -357,13 +357,13 @@ namespace Plclike
             int iClass = cSen.SelectedIndex;
             int iModel = this.cmbMM.SelectedIndex;
             // Model 0 with class 0 is not allowed, so the class is moved to 1. Setting
-            // SelectedIndex raises this handler again with class 1, so DispPLCCLass runs twice.
+            // SelectedIndex raises this handler again with class 1, so DispPLCClass runs twice.
             if (iClass == 0 && iModel == 0)
             {
                 iClass = 1;
                 cSen.SelectedIndex = iClass;
             }
-            DispPLCCLass(iModel, iClass);
+            DispPLCClass(iModel, iClass);
         }
 
         private void cmbMM_SelectedIndexChanged(object sender, EventArgs e)
@@ -379,7 +379,7 @@ namespace Plclike
                 this.cmbCH.SelectedIndex = 1;
                 return;
             }
-            DispPLCCLass(iModel, iClass);
+            DispPLCClass(iModel, iClass);
 
 
         }
@@ -483,7 +483,7 @@ namespace Plclike
             int iFlag = 0;
 
             //シリアル通信関連
-            this.FormInitSerialDataSub1();
+            this.FormInitSerialPortData();
 
 
             // These limits replace the designer maximum of 32767; the fallback below keeps loaded
@@ -606,7 +606,7 @@ namespace Plclike
 
         }
 
-        private void FormInitSerialDataSub1()
+        private void FormInitSerialPortData()
         {
             int i = 0;
             int j = 0;
@@ -810,7 +810,7 @@ namespace Plclike
         private string[] GetMyCOMPortName()
         {
             // The result can be empty, leaving only the placeholder in cmbCOM.
-            return System.IO.Ports. SerialPort.GetPortNames();
+            return System.IO.Ports.SerialPort.GetPortNames();
         }
 
         #endregion
@@ -945,9 +945,9 @@ namespace Plclike
 
         /// <summary>
         /// Loads the suffix-less PLC page, including the hidden header text boxes that FormSetData
-        /// copies back. iFlag is the lock level chosen in Load.
+        /// copies back. iLockLevel is the lock level chosen in Load.
         /// </summary>
-        private void FormInitDataOmron(int iFlag)
+        private void FormInitDataOmron(int iLockLevel)
         {
             int i = 0;
             int j = 0;
@@ -1054,7 +1054,7 @@ namespace Plclike
             {
                 this.cmbDAT.SelectedIndex = 0;
             }
-            if (iFlag >= 2)
+            if (iLockLevel >= 2)
             {
                 this.cmbDAT.Enabled = false;
             }
@@ -1095,11 +1095,11 @@ namespace Plclike
 
             // Lock levels: 1 and up freezes the command format, 2 and up the data format (above),
             // and 3 also the auto-start box, the unit number and the unit-number check.
-            if (iFlag >= 1)
+            if (iLockLevel >= 1)
             {
                 this.cmbCMD.Enabled = false;
             }
-            if (iFlag >= 3)
+            if (iLockLevel >= 3)
             {
                 this.chkAuto.Enabled = false;
                 this.cmbNO.Enabled = false;
@@ -1252,7 +1252,7 @@ namespace Plclike
         /// <summary>
         /// Loads the suffix-2 PLC page, which has no model, class, network or node inputs.
         /// </summary>
-        private void FormInitDataMitsubishi(int iFlag)
+        private void FormInitDataMitsubishi(int iLockLevel)
         {
             int i = 0;
             int j = 0;
@@ -1296,7 +1296,7 @@ namespace Plclike
                 this.cmbDAT2.SelectedIndex = 0;
             }
 
-            if (iFlag >= 2)
+            if (iLockLevel >= 2)
             {
                 this.cmbDAT2.Enabled = false;
             }
@@ -1361,7 +1361,7 @@ namespace Plclike
 
             // At lock level 3 this page also freezes the command format; at level 1 the command
             // format stays editable.
-            if (iFlag >= 3)
+            if (iLockLevel >= 3)
             {
                 this.chkAuto.Enabled = false;
                 this.cmbCMD2.Enabled = false;
@@ -1427,7 +1427,7 @@ namespace Plclike
         /// Loads the suffix-3 PLC page, which has a model list but no class, network or node
         /// inputs.
         /// </summary>
-        private void FormInitDataKeyence(int iFlag)
+        private void FormInitDataKeyence(int iLockLevel)
         {
             int i = 0;
             int j = 0;
@@ -1505,7 +1505,7 @@ namespace Plclike
 
             // Only the data format is locked on this page; the command format, unit number and
             // auto-start stay editable at every level.
-            if (iFlag >= 2)
+            if (iLockLevel >= 2)
             {
                 this.cmbDAT3.Enabled = false;
             }
@@ -2580,7 +2580,7 @@ namespace Plclike
         /// <summary>
         /// 機器情報項目の値を返却を行う。
         /// </summary>
-        private void DispPLCCLass(int iModel, int iClass)
+        private void DispPLCClass(int iModel, int iClass)
         {
             // Shows the values GetPLCClassFrame returns for parts 1 and 2 of the selected model
             // and class, but only for serial transfer; other modes clear the label.
@@ -2987,11 +2987,8 @@ namespace Plclike
         /// </summary>
         private int InputNumeric(int iDefaultValue, out int value)
         {
-            int iFlag = 0;
-
-            iFlag = iDefaultValue;
             // Fixed range of 0 to 255 with no title.
-            return InputNumeric(0, 255, iFlag, "", out value);
+            return InputNumeric(0, 255, iDefaultValue, "", out value);
         }
 
 
@@ -3036,10 +3033,7 @@ namespace Plclike
         /// </summary>
         private int InputHex(int iDefaultValue, out int value)
         {
-            int iFlag = 0;
-
-            iFlag = iDefaultValue;
-            return InputHex(0, 255, iFlag, "", out value);
+            return InputHex(0, 255, iDefaultValue, "", out value);
         }
 
         /// <summary>
@@ -3047,11 +3041,8 @@ namespace Plclike
         /// </summary>
         private int InputHex(string sDefaultValue, out string value)
         {
-            string sFlag = "0";
-
-            sFlag = sDefaultValue;
             // The bounds "0" and "FF" give the same 0 to 255 range as the int overload.
-            return InputHex("0", "FF", sFlag, "", out value);
+            return InputHex("0", "FF", sDefaultValue, "", out value);
         }
 
         /// <summary>
@@ -3131,21 +3122,15 @@ namespace Plclike
         /// </summary>
         private int InputBin(int iDefaultValue, out int value)
         {
-            int iFlag = 0;
-
-            iFlag = iDefaultValue;
-            return InputBin(0, 255, iFlag, "", out value);
+            return InputBin(0, 255, iDefaultValue, "", out value);
         }
         /// <summary>
         /// 2進数入力画面
         /// </summary>
         private int InputBin(string sDefaultValue, out string value)
         {
-            string sFlag = "0";
-
-            sFlag = sDefaultValue;
             // The bounds "0" and "11111111" give the same 0 to 255 range as the int overload.
-            return InputBin("0", "11111111", sFlag, "", out value);
+            return InputBin("0", "11111111", sDefaultValue, "", out value);
         }
 
         /// <summary>
@@ -3371,7 +3356,7 @@ namespace Plclike
             if (this.lstLnkEdit.SelectedItems.Count <= 0)
             {
                 //エラー値の場合
-                this.clsLnkEdit();
+                this.ClearLnkEdit();
                 return;
             }
             sSender = this.lstLnkEdit.SelectedItems[0].Text;
@@ -3388,11 +3373,9 @@ namespace Plclike
 
         }
 
-        private void clsLnkEdit()
+        private void ClearLnkEdit()
         {
-            bool bFlag = false;
-
-            this.chkLnkMode.Checked = bFlag;
+            this.chkLnkMode.Checked = false;
             this.cmbLnkEditUNo.Text = "";
             this.txtLnkEditComment.Text = "";
         }

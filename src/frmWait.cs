@@ -174,14 +174,7 @@ namespace Plclike
         {
             get
             {
-                if (cBTN)
-                {
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
+                return cBTN;
             }
             set
             {
