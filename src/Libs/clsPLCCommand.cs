@@ -2146,7 +2146,7 @@ namespace Plclike.Libs
                     return functionReturnValue;
                 }
 
-                byte[] bWk = new byte[1024];
+                byte[] bWk;
 
                 // The send callback sees the text before it is converted or written, so it fires
                 // even when the write then fails.
@@ -2167,8 +2167,7 @@ namespace Plclike.Libs
                     {
                         bWk = cCM.ConvertHexToByte(value);
                     }
-                    // The whole buffer returned by the conversion is written. The starting
-                    // 1024-byte array is replaced and never sent.
+                    // The whole buffer returned by the conversion is written.
                     objStm.Write(bWk, 0, bWk.GetLength(0));
                     functionReturnValue = bWk.GetLength(0);
                 }
